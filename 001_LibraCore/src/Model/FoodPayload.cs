@@ -1,0 +1,22 @@
+#region
+
+using Libra.Core.Services.Contracts.Data;
+
+using MvvmMobile.Core.ViewModel;
+
+#endregion
+
+namespace Libra.Core.Model
+{
+    /// <summary>
+    /// Carries the food picked on one screen to the next screen through the navigation payload.
+    /// </summary>
+    public class FoodPayload : IFoodPayload
+    {
+        #region
+
+        public Food SelectedFood { get; set; }
+
+        #endregion
+    }
+}
