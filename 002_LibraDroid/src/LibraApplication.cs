@@ -14,14 +14,11 @@ using Libra.Core.ViewModel.Food;
 using Libra.Core.ViewModel.Home;
 using Libra.Core.ViewModel.Onboarding;
 using Libra.Droid.Code.Common.Helper;
-using Libra.Droid.Code.Common.IO;
 using Libra.Droid.Code.Common.Service;
-using Libra.Droid.Code.UI.Craving;
 using Libra.Droid.Code.UI.Food;
 using Libra.Droid.Code.UI.Home;
 using Libra.Droid.Code.UI.Onboarding;
 using Libra.Droid.Code.UI.Splash;
-using Libra.Droid.Code.UI.Weight;
 using MvvmMobile.Core.Mvvm.Api;
 using MvvmMobile.Droid;
 

@@ -1380,6 +1380,607 @@ namespace Libra.Droid {
             private Dimension() {
             }
         }
+        
+        public partial class Attribute {
+            
+            // aapt resource value: 0x7f01021a
+            public const int colorOnSurface = 2130772506;
+            
+            // aapt resource value: 0x7f01021b
+            public const int editTextColor = 2130772507;
+            
+            static Attribute() {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+            
+            private Attribute() {
+            }
+        }
+        
+        public partial class Drawable {
+            
+            // aapt resource value: 0x7f020080
+            public const int OnboardingForestBackground = 2130837632;
+        }
+        
+        public partial class Id {
+            
+            // aapt resource value: 0x7f0b0125
+            public const int activityEnterFoodWeightCancelButton = 2131427621;
+            
+            // aapt resource value: 0x7f0b0126
+            public const int activityEnterFoodWeightDoneButton = 2131427622;
+            
+            // aapt resource value: 0x7f0b0127
+            public const int activityEnterFoodWeightEditText = 2131427623;
+            
+            // aapt resource value: 0x7f0b0128
+            public const int activityEnterFoodWeightFoodTextView = 2131427624;
+            
+            // aapt resource value: 0x7f0b0129
+            public const int activityMealDetailsCalciumTextView = 2131427625;
+            
+            // aapt resource value: 0x7f0b012a
+            public const int activityMealDetailsCaloriesProgressBar = 2131427626;
+            
+            // aapt resource value: 0x7f0b012b
+            public const int activityMealDetailsCaloriesProgressBarTextView = 2131427627;
+            
+            // aapt resource value: 0x7f0b012c
+            public const int activityMealDetailsCaloriesRecommendedTextView = 2131427628;
+            
+            // aapt resource value: 0x7f0b012d
+            public const int activityMealDetailsCarbsProgressBar = 2131427629;
+            
+            // aapt resource value: 0x7f0b012e
+            public const int activityMealDetailsCarbsProgressBarTextView = 2131427630;
+            
+            // aapt resource value: 0x7f0b012f
+            public const int activityMealDetailsCopperTextView = 2131427631;
+            
+            // aapt resource value: 0x7f0b0130
+            public const int activityMealDetailsFatProgressBar = 2131427632;
+            
+            // aapt resource value: 0x7f0b0131
+            public const int activityMealDetailsFatProgressBarTextView = 2131427633;
+            
+            // aapt resource value: 0x7f0b0132
+            public const int activityMealDetailsFiberTextView = 2131427634;
+            
+            // aapt resource value: 0x7f0b0133
+            public const int activityMealDetailsIronTextView = 2131427635;
+            
+            // aapt resource value: 0x7f0b0134
+            public const int activityMealDetailsMagnesiumTextView = 2131427636;
+            
+            // aapt resource value: 0x7f0b0135
+            public const int activityMealDetailsPotassiumTextView = 2131427637;
+            
+            // aapt resource value: 0x7f0b0136
+            public const int activityMealDetailsProteinProgressBar = 2131427638;
+            
+            // aapt resource value: 0x7f0b0137
+            public const int activityMealDetailsProteinProgressBarTextView = 2131427639;
+            
+            // aapt resource value: 0x7f0b0138
+            public const int activityMealDetailsSugarTextView = 2131427640;
+            
+            // aapt resource value: 0x7f0b0139
+            public const int activityMealDetailsTotalCarbsTextView = 2131427641;
+            
+            // aapt resource value: 0x7f0b013a
+            public const int activityMealDetailsTotalFatTextView = 2131427642;
+            
+            // aapt resource value: 0x7f0b013b
+            public const int activityMealDetailsTotalProteinTextView = 2131427643;
+            
+            // aapt resource value: 0x7f0b013c
+            public const int activityMealDetailsTotalSodiumTextView = 2131427644;
+            
+            // aapt resource value: 0x7f0b013d
+            public const int activityMealDetailsVitaminATextView = 2131427645;
+            
+            // aapt resource value: 0x7f0b013e
+            public const int activityMealDetailsVitaminB12TextView = 2131427646;
+            
+            // aapt resource value: 0x7f0b013f
+            public const int activityMealDetailsVitaminB6TextView = 2131427647;
+            
+            // aapt resource value: 0x7f0b0140
+            public const int activityMealDetailsVitaminBTextView = 2131427648;
+            
+            // aapt resource value: 0x7f0b0141
+            public const int activityMealDetailsVitaminCTextView = 2131427649;
+            
+            // aapt resource value: 0x7f0b0142
+            public const int activityMealDetailsVitaminDTextView = 2131427650;
+            
+            // aapt resource value: 0x7f0b0143
+            public const int activityMealDetailsVitaminETextView = 2131427651;
+            
+            // aapt resource value: 0x7f0b0144
+            public const int activityMealDetailsZincTextView = 2131427652;
+            
+            // aapt resource value: 0x7f0b0145
+            public const int carb_progress_bar = 2131427653;
+            
+            // aapt resource value: 0x7f0b0146
+            public const int carb_progress_bar_text_value = 2131427654;
+            
+            // aapt resource value: 0x7f0b0147
+            public const int content_frame = 2131427655;
+            
+            // aapt resource value: 0x7f0b0148
+            public const int fat_progress_bar = 2131427656;
+            
+            // aapt resource value: 0x7f0b0149
+            public const int fat_progress_bar_text_value = 2131427657;
+            
+            // aapt resource value: 0x7f0b014a
+            public const int foodOverview_connectingScaleLayout = 2131427658;
+            
+            // aapt resource value: 0x7f0b014b
+            public const int foodOverview_quadrantOneLayout = 2131427659;
+            
+            // aapt resource value: 0x7f0b014c
+            public const int foodOverview_recyclerView = 2131427660;
+            
+            // aapt resource value: 0x7f0b014d
+            public const int foodOverview_searchButton = 2131427661;
+            
+            // aapt resource value: 0x7f0b014e
+            public const int foodOverview_searchScaleLayout = 2131427662;
+            
+            // aapt resource value: 0x7f0b014f
+            public const int foodOverview_weightTextView = 2131427663;
+            
+            // aapt resource value: 0x7f0b0150
+            public const int home_toolbar = 2131427664;
+            
+            // aapt resource value: 0x7f0b0151
+            public const int home_toolbar_progressbar_container = 2131427665;
+            
+            // aapt resource value: 0x7f0b0152
+            public const int home_toolbar_title_view = 2131427666;
+            
+            // aapt resource value: 0x7f0b0153
+            public const int journal_calcium_textview = 2131427667;
+            
+            // aapt resource value: 0x7f0b0154
+            public const int journal_copper_textview = 2131427668;
+            
+            // aapt resource value: 0x7f0b0155
+            public const int journal_fiber_textview = 2131427669;
+            
+            // aapt resource value: 0x7f0b0156
+            public const int journal_iron_textview = 2131427670;
+            
+            // aapt resource value: 0x7f0b0157
+            public const int journal_macro_calories_progressbar = 2131427671;
+            
+            // aapt resource value: 0x7f0b0158
+            public const int journal_macro_calories_recommended_textview = 2131427672;
+            
+            // aapt resource value: 0x7f0b0159
+            public const int journal_macro_calories_textview = 2131427673;
+            
+            // aapt resource value: 0x7f0b015a
+            public const int journal_macro_carbs_progressbar = 2131427674;
+            
+            // aapt resource value: 0x7f0b015b
+            public const int journal_macro_fat_progressbar = 2131427675;
+            
+            // aapt resource value: 0x7f0b015c
+            public const int journal_macro_fat_textview = 2131427676;
+            
+            // aapt resource value: 0x7f0b015d
+            public const int journal_macro_protein_progressbar = 2131427677;
+            
+            // aapt resource value: 0x7f0b015e
+            public const int journal_macro_protein_textview = 2131427678;
+            
+            // aapt resource value: 0x7f0b015f
+            public const int journal_magnesium_textview = 2131427679;
+            
+            // aapt resource value: 0x7f0b0160
+            public const int journal_meter_carbs_textview = 2131427680;
+            
+            // aapt resource value: 0x7f0b0161
+            public const int journal_period_tablayout = 2131427681;
+            
+            // aapt resource value: 0x7f0b0162
+            public const int journal_potassium_textview = 2131427682;
+            
+            // aapt resource value: 0x7f0b0163
+            public const int journal_protein_textview = 2131427683;
+            
+            // aapt resource value: 0x7f0b0164
+            public const int journal_sodium_textview = 2131427684;
+            
+            // aapt resource value: 0x7f0b0165
+            public const int journal_sugars_textview = 2131427685;
+            
+            // aapt resource value: 0x7f0b0166
+            public const int journal_totalCarbs_textview = 2131427686;
+            
+            // aapt resource value: 0x7f0b0167
+            public const int journal_totalFat_textview = 2131427687;
+            
+            // aapt resource value: 0x7f0b0168
+            public const int journal_vit_a_textview = 2131427688;
+            
+            // aapt resource value: 0x7f0b0169
+            public const int journal_vit_b12_textview = 2131427689;
+            
+            // aapt resource value: 0x7f0b016a
+            public const int journal_vit_b2_textview = 2131427690;
+            
+            // aapt resource value: 0x7f0b016b
+            public const int journal_vit_b6_textview = 2131427691;
+            
+            // aapt resource value: 0x7f0b016c
+            public const int journal_vit_c_textview = 2131427692;
+            
+            // aapt resource value: 0x7f0b016d
+            public const int journal_vit_d_textview = 2131427693;
+            
+            // aapt resource value: 0x7f0b016e
+            public const int journal_vit_e_textview = 2131427694;
+            
+            // aapt resource value: 0x7f0b016f
+            public const int journal_zinc_textview = 2131427695;
+            
+            // aapt resource value: 0x7f0b0170
+            public const int listItemFood_deleteButton = 2131427696;
+            
+            // aapt resource value: 0x7f0b0171
+            public const int listItemFood_mainLayout = 2131427697;
+            
+            // aapt resource value: 0x7f0b0172
+            public const int listItemFoodButton_addButton = 2131427698;
+            
+            // aapt resource value: 0x7f0b0173
+            public const int listItemFoodButton_mealButton = 2131427699;
+            
+            // aapt resource value: 0x7f0b0174
+            public const int listItemFoodSearch_mainLayout = 2131427700;
+            
+            // aapt resource value: 0x7f0b0175
+            public const int listItemFoodSearch_titleTextView = 2131427701;
+            
+            // aapt resource value: 0x7f0b0176
+            public const int navigation = 2131427702;
+            
+            // aapt resource value: 0x7f0b0177
+            public const int navigation_food = 2131427703;
+            
+            // aapt resource value: 0x7f0b0178
+            public const int navigation_journal = 2131427704;
+            
+            // aapt resource value: 0x7f0b0179
+            public const int navigation_profile = 2131427705;
+            
+            // aapt resource value: 0x7f0b017a
+            public const int onboarding_born_datepicker = 2131427706;
+            
+            // aapt resource value: 0x7f0b017b
+            public const int onboarding_done_heading = 2131427707;
+            
+            // aapt resource value: 0x7f0b017c
+            public const int onboarding_get_started_button = 2131427708;
+            
+            // aapt resource value: 0x7f0b017d
+            public const int onboarding_height_input_edittext = 2131427709;
+            
+            // aapt resource value: 0x7f0b017e
+            public const int onboarding_howactive_background_image = 2131427710;
+            
+            // aapt resource value: 0x7f0b017f
+            public const int onboarding_howactive_calorieneu_button = 2131427711;
+            
+            // aapt resource value: 0x7f0b0180
+            public const int onboarding_howactive_cycling_button = 2131427712;
+            
+            // aapt resource value: 0x7f0b0181
+            public const int onboarding_howactive_info_button = 2131427713;
+            
+            // aapt resource value: 0x7f0b0182
+            public const int onboarding_howactive_info_next_button = 2131427714;
+            
+            // aapt resource value: 0x7f0b0183
+            public const int onboarding_howactive_info_textview = 2131427715;
+            
+            // aapt resource value: 0x7f0b0184
+            public const int onboarding_howactive_run_button = 2131427716;
+            
+            // aapt resource value: 0x7f0b0185
+            public const int onboarding_howactive_swim_button = 2131427717;
+            
+            // aapt resource value: 0x7f0b0186
+            public const int onboarding_howactive_walk_button = 2131427718;
+            
+            // aapt resource value: 0x7f0b0187
+            public const int onboarding_next_button = 2131427719;
+            
+            // aapt resource value: 0x7f0b0188
+            public const int onboarding_prev_button = 2131427720;
+            
+            // aapt resource value: 0x7f0b0189
+            public const int onboarding_previous_button = 2131427721;
+            
+            // aapt resource value: 0x7f0b018a
+            public const int onboarding_sex_background_image = 2131427722;
+            
+            // aapt resource value: 0x7f0b018b
+            public const int onboarding_sex_radio_group = 2131427723;
+            
+            // aapt resource value: 0x7f0b018c
+            public const int onboarding_sex_radiobutton_female = 2131427724;
+            
+            // aapt resource value: 0x7f0b018d
+            public const int onboarding_sex_radiobutton_male = 2131427725;
+            
+            // aapt resource value: 0x7f0b018e
+            public const int onboarding_start_abort_button = 2131427726;
+            
+            // aapt resource value: 0x7f0b018f
+            public const int onboarding_start_start_button = 2131427727;
+            
+            // aapt resource value: 0x7f0b0190
+            public const int onboarding_weight_background_image = 2131427728;
+            
+            // aapt resource value: 0x7f0b0191
+            public const int onboarding_weight_edittext_weight = 2131427729;
+            
+            // aapt resource value: 0x7f0b0192
+            public const int progress_bar = 2131427730;
+            
+            // aapt resource value: 0x7f0b0193
+            public const int progress_bar_text_value = 2131427731;
+            
+            // aapt resource value: 0x7f0b0194
+            public const int protein_progress_bar = 2131427732;
+            
+            // aapt resource value: 0x7f0b0195
+            public const int protein_progress_bar_text_value = 2131427733;
+            
+            // aapt resource value: 0x7f0b0196
+            public const int searchFood_searchView = 2131427734;
+            
+            // aapt resource value: 0x7f0b0197
+            public const int toolbar_line = 2131427735;
+            
+            // aapt resource value: 0x7f0b0198
+            public const int toolbarLine = 2131427736;
+        }
+        
+        public partial class Layout {
+            
+            // aapt resource value: 0x7f05006f
+            public const int _ControlExample = 2131034223;
+            
+            // aapt resource value: 0x7f050070
+            public const int activity_enter_food_weight = 2131034224;
+            
+            // aapt resource value: 0x7f050071
+            public const int activity_meal_details = 2131034225;
+            
+            // aapt resource value: 0x7f050072
+            public const int activity_search_food = 2131034226;
+            
+            // aapt resource value: 0x7f050073
+            public const int activity_splash = 2131034227;
+            
+            // aapt resource value: 0x7f050074
+            public const int fragment_food_overview = 2131034228;
+            
+            // aapt resource value: 0x7f050075
+            public const int fragment_profile = 2131034229;
+            
+            // aapt resource value: 0x7f050076
+            public const int home = 2131034230;
+            
+            // aapt resource value: 0x7f050077
+            public const int item_edit_date = 2131034231;
+            
+            // aapt resource value: 0x7f050078
+            public const int item_edit_number = 2131034232;
+            
+            // aapt resource value: 0x7f050079
+            public const int item_edit_select = 2131034233;
+            
+            // aapt resource value: 0x7f05007a
+            public const int item_view = 2131034234;
+            
+            // aapt resource value: 0x7f05007b
+            public const int Journal = 2131034235;
+            
+            // aapt resource value: 0x7f05007c
+            public const int list_item_food = 2131034236;
+            
+            // aapt resource value: 0x7f05007d
+            public const int list_item_food_button = 2131034237;
+            
+            // aapt resource value: 0x7f05007e
+            public const int list_item_food_header = 2131034238;
+            
+            // aapt resource value: 0x7f05007f
+            public const int list_item_food_search = 2131034239;
+            
+            // aapt resource value: 0x7f050080
+            public const int onboarding_born = 2131034240;
+            
+            // aapt resource value: 0x7f050081
+            public const int onboarding_done = 2131034241;
+            
+            // aapt resource value: 0x7f050082
+            public const int onboarding_height = 2131034242;
+            
+            // aapt resource value: 0x7f050083
+            public const int Onboarding_HowActive = 2131034243;
+            
+            // aapt resource value: 0x7f050084
+            public const int Onboarding_HowActive_Info = 2131034244;
+            
+            // aapt resource value: 0x7f050085
+            public const int Onboarding_Sex = 2131034245;
+            
+            // aapt resource value: 0x7f050086
+            public const int Onboarding_Start = 2131034246;
+            
+            // aapt resource value: 0x7f050087
+            public const int Onboarding_Weight = 2131034247;
+        }
+        
+        public partial class Mipmap {
+            
+            // aapt resource value: 0x7f030009
+            public const int icon = 2130903049;
+            
+            // aapt resource value: 0x7f03000a
+            public const int toolbarBack = 2130903050;
+        }
+        
+        public partial class String {
+            
+            // aapt resource value: 0x7f0c0098
+            public const int foodSearch_hint = 2131493016;
+            
+            // aapt resource value: 0x7f0c0099
+            public const int home_screen_carb_progress_value = 2131493017;
+            
+            // aapt resource value: 0x7f0c009a
+            public const int home_screen_fat_progress_value = 2131493018;
+            
+            // aapt resource value: 0x7f0c009b
+            public const int home_screen_protein_progress_value = 2131493019;
+            
+            // aapt resource value: 0x7f0c009c
+            public const int navbar_title_journal = 2131493020;
+            
+            // aapt resource value: 0x7f0c009d
+            public const int onboarding_done_headline = 2131493021;
+            
+            // aapt resource value: 0x7f0c009e
+            public const int progress_bar_cal_sub_text = 2131493022;
+            
+            // aapt resource value: 0x7f0c009f
+            public const int title_food_overview = 2131493023;
+        }
+        
+        public partial class Transition {
+            
+            // aapt resource value: 0x7f080002
+            public const int AccelerateDecelerate = 2131230722;
+            
+            // aapt resource value: 0x7f080003
+            public const int activity_slide_down = 2131230723;
+            
+            // aapt resource value: 0x7f080004
+            public const int fab_transition = 2131230724;
+            
+            // aapt resource value: 0x7f080005
+            public const int FadeIn = 2131230725;
+            
+            // aapt resource value: 0x7f080006
+            public const int slide_in_left = 2131230726;
+            
+            // aapt resource value: 0x7f080007
+            public const int slide_in_up = 2131230727;
+            
+            // aapt resource value: 0x7f080008
+            public const int splash_transition = 2131230728;
+        }
+        
+        public partial class Styleable {
+            
+            public static int[] ActionBar;
+            public static int[] ActionBarLayout;
+            public static int[] ActionMenuItemView;
+            public static int[] ActionMode;
+            public static int[] ActivityChooserView;
+            public static int[] AlertDialog;
+            public static int[] AnimatedStateListDrawableCompat;
+            public static int[] AnimatedStateListDrawableItem;
+            public static int[] AnimatedStateListDrawableTransition;
+            public static int[] AppBarLayout;
+            public static int[] AppBarLayoutStates;
+            public static int[] AppBarLayout_Layout;
+            public static int[] AppCompatImageView;
+            public static int[] AppCompatSeekBar;
+            public static int[] AppCompatTextHelper;
+            public static int[] AppCompatTextView;
+            public static int[] AppCompatTheme;
+            public static int[] BackgroundStyle;
+            public static int[] BottomAppBar;
+            public static int[] BottomNavigationView;
+            public static int[] BottomSheetBehavior_Layout;
+            public static int[] ButtonBarLayout;
+            public static int[] CardView;
+            public static int[] CheckBoxPreference;
+            public static int[] Chip;
+            public static int[] ChipGroup;
+            public static int[] CollapsingToolbarLayout;
+            public static int[] CollapsingToolbarLayout_Layout;
+            public static int[] ColorStateListItem;
+            public static int[] CompoundButton;
+            public static int[] CoordinatorLayout;
+            public static int[] CoordinatorLayout_Layout;
+            public static int[] DesignTheme;
+            public static int[] DialogPreference;
+            public static int[] DrawerArrowToggle;
+            public static int[] FloatingActionButton;
+            public static int[] FloatingActionButton_Behavior_Layout;
+            public static int[] FlowLayout;
+            public static int[] FontFamily;
+            public static int[] FontFamilyFont;
+            public static int[] ForegroundLinearLayout;
+            public static int[] GradientColor;
+            public static int[] GradientColorItem;
+            public static int[] LinearLayoutCompat;
+            public static int[] LinearLayoutCompat_Layout;
+            public static int[] ListPopupWindow;
+            public static int[] ListPreference;
+            public static int[] MaterialButton;
+            public static int[] MaterialCardView;
+            public static int[] MaterialComponentsTheme;
+            public static int[] MenuGroup;
+            public static int[] MenuItem;
+            public static int[] MenuView;
+            public static int[] MultiSelectListPreference;
+            public static int[] NavigationView;
+            public static int[] PopupWindow;
+            public static int[] PopupWindowBackgroundState;
+            public static int[] Preference;
+            public static int[] PreferenceFragment;
+            public static int[] PreferenceFragmentCompat;
+            public static int[] PreferenceGroup;
+            public static int[] PreferenceImageView;
+            public static int[] PreferenceTheme;
+            public static int[] RecycleListView;
+            public static int[] RecyclerView;
+            public static int[] ScrimInsetsFrameLayout;
+            public static int[] ScrollingViewBehavior_Layout;
+            public static int[] SearchView;
+            public static int[] SeekBarPreference;
+            public static int[] Snackbar;
+            public static int[] SnackbarLayout;
+            public static int[] Spinner;
+            public static int[] StateListDrawable;
+            public static int[] StateListDrawableItem;
+            public static int[] SwitchCompat;
+            public static int[] SwitchPreference;
+            public static int[] SwitchPreferenceCompat;
+            public static int[] TabItem;
+            public static int[] TabLayout;
+            public static int[] TextAppearance;
+            public static int[] TextInputLayout;
+            public static int[] ThemeEnforcement;
+            public static int[] Toolbar;
+            public static int[] View;
+            public static int[] ViewBackgroundHelper;
+            public static int[] ViewStubCompat;
+        }
     }
 }
 #pragma warning restore 1591

@@ -1,6 +1,5 @@
 #region
 
-using Libra.Core.Services.Contracts.Data;
 
 using MvvmMobile.Core.ViewModel;
 

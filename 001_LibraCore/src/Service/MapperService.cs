@@ -15,12 +15,12 @@ namespace Libra.Core.Service
             var config = new MapperConfiguration(cfg =>
             {
                 // Profile
-                cfg.CreateMap<Profile, ProfileDto>()
+                cfg.CreateMap<Model.Profile, ProfileDto>()
                     .ForMember(dest => dest.BirthDateTicks, opts => opts.MapFrom(src => src.BirthDate.Ticks));
 
                 // Ticks round-trip the value but not DateTimeKind, so the rebuilt DateTime has
                 // Kind Unspecified.
-                cfg.CreateMap<ProfileDto, Profile>()
+                cfg.CreateMap<ProfileDto, Model.Profile>()
                     .ForMember(dest => dest.BirthDate, opts => opts.MapFrom(src => new DateTime(src.BirthDateTicks)));
 
                 // Food

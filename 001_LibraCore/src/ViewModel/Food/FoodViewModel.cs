@@ -21,7 +21,7 @@ namespace Libra.Core.ViewModel.Food
         private readonly IProfileService _profileService;
         private Guid _mealId;
 
-        private Profile _profile;
+        private Model.Profile _profile;
         
         public FoodViewModel(
             INavigation navigation,

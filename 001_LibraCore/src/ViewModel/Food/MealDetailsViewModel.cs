@@ -19,7 +19,7 @@ namespace Libra.Core.ViewModel.Food
         private readonly IProfileService _profileService;
 
         private List<JournalItem> _items;
-        private Profile _profile;
+        private Model.Profile _profile;
 
         private int _dailyCarbIntake;
         private int _dailyFatIntake;

@@ -11,7 +11,7 @@ namespace Libra.Core.ViewModel.Home
     {
         private readonly IFoodService _foodService;
         private readonly IProfileService _profileService;
-        private Profile _profile;
+        private Model.Profile _profile;
         
         public HomeViewModel(IFoodService foodService, IProfileService profileService)
         {

@@ -16,7 +16,7 @@ namespace Libra.Core.ViewModel.Journal
     {
         private readonly IJournalService _journalService;
         private readonly IProfileService _profileService;
-        private Profile _profile;
+        private Model.Profile _profile;
 
         public JournalViewModel(IJournalService journalService, IProfileService profileService)
         {

@@ -5,7 +5,7 @@ namespace Libra.Core.ViewModel.Onboarding
 	using MvvmMobile.Core.Navigation;
 	using MvvmMobile.Core.ViewModel;
 	using Service;
-	using Service.Analytics.Abstractions;
+	using static Service.Analytics.Abstractions;
 	using Home;
 
 	/// <summary>

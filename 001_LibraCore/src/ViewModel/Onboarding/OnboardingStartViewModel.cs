@@ -4,7 +4,7 @@ namespace Libra.Core.ViewModel.Onboarding
 	using MvvmMobile.Core.Navigation;
 	using MvvmMobile.Core.ViewModel;
 	using Service;
-	using Service.Analytics.Abstractions;
+	using static Service.Analytics.Abstractions;
 
 	/// <summary>
 	/// Entry screen of onboarding that picks the first step from the read-only flags.

@@ -101,9 +101,9 @@ namespace Libra.Droid.Code.UI.Food
                 _scaleService.ScaleStateChanged -= ScaleStateChanged;
                 _scaleService.ScaleStateChanged += ScaleStateChanged;
 
-                // Start from Error so all three scale panels stay hidden until a known state
+                // Start from Disabled so all three scale panels stay hidden until a known state
                 // arrives or the permission is granted.
-                SetScaleState(ScaleState.Error);
+                SetScaleState(ScaleState.Disabled);
                 if (_scaleService.BluetoothEnabled)
                 {
                     // Scanning for the scale needs coarse location, so scanning starts only once
@@ -152,7 +152,7 @@ namespace Libra.Droid.Code.UI.Food
                 else
                 {
                     // An empty result array (an interrupted request) counts as a refusal.
-                    SetScaleState(ScaleState.Error);
+                    SetScaleState(ScaleState.Disabled);
                 }
             }
         }
@@ -236,7 +236,7 @@ namespace Libra.Droid.Code.UI.Food
         private void ScaleStateChanged(object sender, ScaleState e) => SetScaleState(e);
 
         /// <summary>
-        /// Exactly one of the connecting, search and weight panels is visible per state, and Error
+        /// Exactly one of the connecting, search and weight panels is visible per state, and Disabled
         /// hides all three; a state not handled here leaves visibility unchanged.
         /// </summary>
         private void SetScaleState(ScaleState scaleState)
@@ -253,12 +253,12 @@ namespace Libra.Droid.Code.UI.Food
                     _searchScaleLayout.Visibility = ViewStates.Gone;
                     _connectingScaleLayout.Visibility = ViewStates.Gone;
                     break;
-                case ScaleState.NotConnected:
+                case ScaleState.Disconnected:
                     _searchScaleLayout.Visibility = ViewStates.Visible;
                     _connectingScaleLayout.Visibility = ViewStates.Gone;
                     _weightLayout.Visibility = ViewStates.Gone;
                     break;
-                case ScaleState.Error:
+                case ScaleState.Disabled:
                     _searchScaleLayout.Visibility = ViewStates.Gone;
                     _connectingScaleLayout.Visibility = ViewStates.Gone;
                     _weightLayout.Visibility = ViewStates.Gone;

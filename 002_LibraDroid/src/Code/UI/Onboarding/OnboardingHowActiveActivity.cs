@@ -36,19 +36,19 @@ namespace Libra.Droid.Code.UI.Onboarding
             nextBtn.Visibility = ViewStates.Gone;
 
             var calorieneureqBtn = FindViewById<Button>(Resource.Id.onboarding_howactive_calorieneu_button);
-            calorieneureqBtn.Click += (sender, e) => ViewModel?.NextCommand?.Execute(PhysicalActivityTypes.CalorieNeu);
+            calorieneureqBtn.Click += (sender, e) => ViewModel?.NextCommand?.Execute(PhysicalActivityTypes.NotActiveAtAll);
 
             var walkBtn = FindViewById<Button>(Resource.Id.onboarding_howactive_walk_button);
-            walkBtn.Click += (sender, e) => ViewModel?.NextCommand?.Execute(PhysicalActivityTypes.Walk);
+            walkBtn.Click += (sender, e) => ViewModel?.NextCommand?.Execute(PhysicalActivityTypes.SlightlyActive);
 
             var cyclingBtn = FindViewById<Button>(Resource.Id.onboarding_howactive_cycling_button);
-            cyclingBtn.Click += (sender, e) => ViewModel?.NextCommand?.Execute(PhysicalActivityTypes.Cycling);
+            cyclingBtn.Click += (sender, e) => ViewModel?.NextCommand?.Execute(PhysicalActivityTypes.Moderate);
 
             var swimmingBtn = FindViewById<Button>(Resource.Id.onboarding_howactive_swim_button);
-            swimmingBtn.Click += (sender, e) => ViewModel?.NextCommand?.Execute(PhysicalActivityTypes.Swimming);
+            swimmingBtn.Click += (sender, e) => ViewModel?.NextCommand?.Execute(PhysicalActivityTypes.Active);
 
             var runningBtn = FindViewById<Button>(Resource.Id.onboarding_howactive_run_button);
-            runningBtn.Click += (sender, e) => ViewModel?.NextCommand?.Execute(PhysicalActivityTypes.Running);
+            runningBtn.Click += (sender, e) => ViewModel?.NextCommand?.Execute(PhysicalActivityTypes.VeryActive);
         }
     }
 }

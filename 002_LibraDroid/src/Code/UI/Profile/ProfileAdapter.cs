@@ -45,11 +45,11 @@ namespace Libra.Droid.Code.UI.Profile
             ProfileViewModel.ProfileViewModelItem item = _userProfile[position];
             switch (item.Type)
             {
-                case ProfileViewModel.ProfileViewModelItem.ProfileItemTypes.Number:
+                case ProfileViewModel.ProfileViewModelItem.ProfileItemTypes.EditNumber:
                     return EditNumberViewType;
-                case ProfileViewModel.ProfileViewModelItem.ProfileItemTypes.Date:
+                case ProfileViewModel.ProfileViewModelItem.ProfileItemTypes.EditDate:
                     return item.IsDetailItem ? EditDateDetailViewType : EditDateViewType;
-                case ProfileViewModel.ProfileViewModelItem.ProfileItemTypes.Options:
+                case ProfileViewModel.ProfileViewModelItem.ProfileItemTypes.EditOptions:
                     return item.IsDetailItem ? EditOptionsDetailViewType : EditOptionsViewType;
                 default:
                     return -1;
@@ -95,7 +95,7 @@ namespace Libra.Droid.Code.UI.Profile
                         ProfileViewModel.ProfileViewModelItem item = _userProfile[position];
                         switch (item.Type)
                         {
-                            case ProfileViewModel.ProfileViewModelItem.ProfileItemTypes.Date:
+                            case ProfileViewModel.ProfileViewModelItem.ProfileItemTypes.EditDate:
                                 {
                                     ProfileViewModel.ProfileViewModelItemDate date = item.AsDate();
                                     if (date != null)
@@ -104,7 +104,7 @@ namespace Libra.Droid.Code.UI.Profile
                                     }
                                     break;
                                 }
-                            case ProfileViewModel.ProfileViewModelItem.ProfileItemTypes.Options:
+                            case ProfileViewModel.ProfileViewModelItem.ProfileItemTypes.EditOptions:
                                 {
                                     IPlatformService platformService = Resolver.Resolve<IPlatformService>();
                                     ProfileViewModel.ProfileViewModelItemOptions options = item.AsOptions();
@@ -114,7 +114,7 @@ namespace Libra.Droid.Code.UI.Profile
                                     }
                                     break;
                                 }
-                            case ProfileViewModel.ProfileViewModelItem.ProfileItemTypes.Number:
+                            case ProfileViewModel.ProfileViewModelItem.ProfileItemTypes.EditNumber:
                                 break;
                             default:
                                 throw new ArgumentOutOfRangeException();
@@ -153,13 +153,13 @@ namespace Libra.Droid.Code.UI.Profile
             {
                 switch (userItem.Type)
                 {
-                    case ProfileViewModel.ProfileViewModelItem.ProfileItemTypes.Number:
+                    case ProfileViewModel.ProfileViewModelItem.ProfileItemTypes.EditNumber:
                         userItem.AsNumber().Value = item.AsNumber().Value;
                         break;
-                    case ProfileViewModel.ProfileViewModelItem.ProfileItemTypes.Date:
+                    case ProfileViewModel.ProfileViewModelItem.ProfileItemTypes.EditDate:
                         userItem.AsDate().Value = item.AsDate().Value;
                         break;
-                    case ProfileViewModel.ProfileViewModelItem.ProfileItemTypes.Options:
+                    case ProfileViewModel.ProfileViewModelItem.ProfileItemTypes.EditOptions:
                         userItem.AsOptions().Value = item.AsOptions().Value;
                         break;
                     default:
