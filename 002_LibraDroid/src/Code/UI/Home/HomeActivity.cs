@@ -155,8 +155,6 @@ namespace Libra.Droid.Code.UI.Home
             switch (e?.Item?.ItemId)
             {
                 case Resource.Id.navigation_food:
-                    // The meter targets come from the profile, which the profile tab may have changed.
-                    ViewModel?.OnActivated();
                     LoadFragment(new FoodFragment(SetTitle, SetMeterVisibillity, UpdateCarbsMeter, UpdateFatMeter, UpdateProteinMeter));
                     break;
                 case Resource.Id.navigation_journal:
