@@ -75,8 +75,6 @@ namespace Android.Content
 
     public interface IComponentCallbacks
     {
-        void OnConfigurationChanged(Configuration newConfig);
-        void OnLowMemory();
     }
 
     public interface IComponentCallbacks2 : IComponentCallbacks

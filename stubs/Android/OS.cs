@@ -1,6 +1,5 @@
 // Stand-in for Android.OS, written for this project: the main looper is the device's UI thread.
 using System;
-using Android.Runtime;
 
 namespace Android.OS
 {
@@ -46,8 +45,6 @@ namespace Android.OS
         private readonly Looper _looper;
 
         public Handler(Looper looper) => _looper = looper;
-
-        public bool Post(Action action) => PostDelayed(action, 0);
 
         public bool PostDelayed(Action action, long delayMillis)
         {

@@ -5,8 +5,7 @@ namespace Android.Runtime
 {
     public enum JniHandleOwnership
     {
-        DoNotTransfer = 0,
-        TransferLocalRef = 1
+        DoNotTransfer = 0
     }
 
     /// <summary>

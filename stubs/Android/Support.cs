@@ -302,15 +302,6 @@ namespace Android.Support.V7.Widget
 
         public class QueryTextSubmitEventArgs : EventArgs
         {
-            public QueryTextSubmitEventArgs(bool handled, string query)
-            {
-                Handled = handled;
-                Query = query;
-            }
-
-            public bool Handled { get; set; }
-
-            public string Query { get; }
         }
     }
 

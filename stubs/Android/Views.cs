@@ -542,8 +542,6 @@ namespace Android.Views.Animations
             void OnAnimationStart(Animation animation);
 
             void OnAnimationEnd(Animation animation);
-
-            void OnAnimationRepeat(Animation animation);
         }
     }
 }
@@ -552,7 +550,6 @@ namespace Android.Views.InputMethods
 {
     public enum HideSoftInputFlags
     {
-        None = 0
     }
 
     public interface IInputConnection

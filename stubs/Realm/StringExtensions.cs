@@ -1,13 +1,9 @@
-// Replacement for the Realm .NET database's string query helper, written for this project.
-using System;
-
+// Replacement for the Realm .NET database's string query helper, written for this project: the
+// food service imports it (using static), and string.Contains(string, StringComparison) of .NET
+// serves its call, so it holds nothing.
 namespace Realms
 {
     public static class StringExtensions
     {
-        public static bool Contains(this string str, string value, StringComparison comparisonType)
-        {
-            return str.IndexOf(value, comparisonType) >= 0;
-        }
     }
 }

@@ -179,9 +179,6 @@ namespace Android
         /// <summary>The front activity's shown views in tree order, and what the last command brought up.</summary>
         public string Screen() => Run(Render);
 
-        /// <summary>A view of the front screen by the name the screen shows for it.</summary>
-        public View Find(string name) => Run(() => FindIn(FrontDecor, name));
-
         private void Act(Action action)
         {
             Mark();

@@ -1,22 +1,9 @@
 // Stand-in for the Java base types (java.lang, java.io) as the Xamarin.Android API exposes them,
 // written for this project; there is no Java VM behind them.
-using System;
-using Android.Runtime;
-
 namespace Java.Lang
 {
     public class Object
     {
-        public Object()
-        {
-        }
-
-        /// <summary>
-        /// The handle of the Java peer; there is none here, so both arguments are ignored.
-        /// </summary>
-        public Object(IntPtr handle, JniHandleOwnership transfer)
-        {
-        }
     }
 
     public interface ICharSequence

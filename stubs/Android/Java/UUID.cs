@@ -1,5 +1,5 @@
 // Stand-in for Java's java.util.UUID as the Android API exposes it, written for this project:
-// a 128-bit value from two 64-bit halves, read from and written as the usual dashed hex form.
+// a 128-bit value from two 64-bit halves, read from the usual dashed hex form.
 using System;
 
 namespace Java.Util
@@ -35,12 +35,5 @@ namespace Java.Util
             obj is UUID other && other._mostSigBits == _mostSigBits && other._leastSigBits == _leastSigBits;
 
         public override int GetHashCode() => HashCode.Combine(_mostSigBits, _leastSigBits);
-
-        public override string ToString()
-        {
-            var most = (ulong)_mostSigBits;
-            var least = (ulong)_leastSigBits;
-            return $"{most >> 32:x8}-{most >> 16 & 0xFFFF:x4}-{most & 0xFFFF:x4}-{least >> 48:x4}-{least & 0xFFFFFFFFFFFF:x12}";
-        }
     }
 }
