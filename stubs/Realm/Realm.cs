@@ -112,7 +112,7 @@ namespace Realms
                 _stored = stored;
                 if (version > _config.SchemaVersion)
                 {
-                    throw new RealmFileAccessErrorException($"'{_config.DatabasePath}' has schema version {version}, newer than {_config.SchemaVersion}.");
+                    throw new RealmException($"'{_config.DatabasePath}' is at schema version {version}; the configured {_config.SchemaVersion} is lower.");
                 }
                 if (version < _config.SchemaVersion)
                 {

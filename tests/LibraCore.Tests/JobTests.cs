@@ -45,9 +45,17 @@ namespace Libra.Core.Tests
 
             File.WriteAllText(app.DatabasePath, "not a database");
             realmService.Init(app.Folder, "1.1");
-            using var realm = Realm.GetInstance();
-            Assert.Equal(30, realm.All<FoodDto>().Count());
-            Assert.Equal("1.1", realm.All<FoodVersionDto>().Single().CurrentVersion);
+            using (var realm = Realm.GetInstance())
+            {
+                Assert.Equal(30, realm.All<FoodDto>().Count());
+                Assert.Equal("1.1", realm.All<FoodVersionDto>().Single().CurrentVersion);
+            }
+
+            // The next major version may have fewer parts; its file must still open.
+            realmService.Init(app.Folder, "1.1.1");
+            realmService.Init(app.Folder, "2.0");
+            using var upgraded = Realm.GetInstance();
+            Assert.Equal("2.0", upgraded.All<FoodVersionDto>().Single().CurrentVersion);
         }
 
         [Theory]
@@ -180,6 +188,10 @@ namespace Libra.Core.Tests
             Assert.Equal(0, food.TotalFat.Value);
             Assert.Equal("Apple", Assert.Single(Get<IJournalService>().GetJournals(1)).Name);
             Assert.Equal("journal_saved", Assert.Single(app.Platform.Toasts));
+
+            var search = Get<ISearchFoodViewModel>();
+            search.SearchCommand.Execute(null);
+            Assert.Equal(new[] { "Banana", "Apple" }, search.SearchResult.Select(f => f.Name));
         }
 
         [Fact]

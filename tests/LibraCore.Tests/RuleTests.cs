@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using Libra.Core.Common;
 using Libra.Core.Model;
 using Libra.Core.Service;
 using Libra.Core.ViewModel.Journal;
+using Realms;
 using Xunit;
 using static Libra.Core.Tests.TestApp;
 
@@ -132,7 +134,7 @@ namespace Libra.Core.Tests
         }
 
         [Fact]
-        public void Journal_ReturnsEarlyWithoutItemsOrDailyNeeds()
+        public void Journal_ShowsZeroForAPeriodWithoutItems_AndKeepsValuesWithoutDailyNeeds()
         {
             using var app = new TestApp();
             var service = Get<IJournalService>();
@@ -148,10 +150,22 @@ namespace Libra.Core.Tests
             viewModel.OnActivated();
             Assert.Equal(143, viewModel.CaloriesAverage);
 
+            using (var realm = Realm.GetInstance())
+            using (var transaction = realm.BeginWrite())
+            {
+                realm.All<JournalItemDto>().Single().DateTicks = DateTime.Today.AddDays(-10).Ticks;
+                transaction.Commit();
+            }
+            viewModel.CalculatePeriodDaysCommand.Execute(30);
+            Assert.Equal(33, viewModel.CaloriesAverage);
+            viewModel.CalculatePeriodDaysCommand.Execute(7);
+            Assert.Equal((0, 0), (viewModel.CaloriesAverage, viewModel.TotalCarbsInGrams));
+            viewModel.CalculatePeriodDaysCommand.Execute(30);
+
             Get<IProfileService>().SaveProfile(new Model.Profile());
             service.SaveJournal(new List<JournalItem> { new JournalItem(app.Food("Egg")) { Measurement = new ScaleMeasurement { Value = 700 } } });
             viewModel.OnActivated();
-            Assert.Equal((0, 143), (viewModel.DailyCaloriesIntake, viewModel.CaloriesAverage));
+            Assert.Equal((0, 33), (viewModel.DailyCaloriesIntake, viewModel.CaloriesAverage));
         }
     }
 }

@@ -28,9 +28,10 @@ namespace Libra.Core.Service
         {
             var folder = path.TrimEnd(Path.DirectorySeparatorChar);
             var databasePath = folder + Path.DirectorySeparatorChar + "food.realm";
-            // Schema version is "1" followed by the version digits, e.g. "2.3.1" becomes 1231. A
-            // version part that is not numeric makes Parse throw.
-            ulong dbVersion = ulong.Parse("1" + currentAppVersion.Replace(".", ""));
+            // Schema version is "1" followed by the first four version parts as four digits each
+            // (a missing part is 0), e.g. "2.3.1" becomes 10002000300010000, so a later version
+            // never gets a lower one. A version part that is not numeric makes Parse throw.
+            ulong dbVersion = ulong.Parse("1" + string.Concat((currentAppVersion + ".0.0.0").Split('.').Take(4).Select(part => part.PadLeft(4, '0'))));
 
             RealmConfiguration.DefaultConfiguration = new RealmConfiguration(databasePath)
             {

@@ -4,7 +4,7 @@ using System;
 namespace Realms.Exceptions
 {
     /// <summary>Thrown by Realm.GetInstance when the file is not a database this code can open.</summary>
-    public class RealmFileAccessErrorException : Exception
+    public class RealmFileAccessErrorException : RealmException
     {
         public RealmFileAccessErrorException(string message) : base(message)
         {

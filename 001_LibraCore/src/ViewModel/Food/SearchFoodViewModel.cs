@@ -23,9 +23,7 @@ namespace Libra.Core.ViewModel.Food
             _foodService = foodService;
             SearchCommand = new RelayCommand<string>(query =>
             {
-                // Throws if the command is executed with a null query, because Length is read
-                // before any null check.
-                if (query.Length < 1)
+                if (string.IsNullOrEmpty(query))
                 {
                     SearchResult = _foodService.GetRecentList();
                 }

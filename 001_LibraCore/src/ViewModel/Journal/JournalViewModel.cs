@@ -366,9 +366,9 @@ namespace Libra.Core.ViewModel.Journal
             }
             
             var journals = _journalService?.GetJournals(CurrentPeriodDays);
-            // With no journals in the period, nothing is reassigned. Values from an earlier period
-            // or activation stay on screen.
-            if (journals == null || journals.Count == 0)
+            // With no journals in the period every sum below is 0, so values of an earlier period
+            // do not stay on screen.
+            if (journals == null)
             {
                 return;
             }
