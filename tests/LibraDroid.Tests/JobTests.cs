@@ -138,6 +138,13 @@ namespace Libra.Droid.Tests
             Assert.Contains("fat_progress_bar ProgressBar 0/83", screen);
             Assert.Contains("protein_progress_bar ProgressBar 1/125", screen);
             Assert.Equal("Carbs 28 g", Text("carb_progress_bar_text_value"));
+
+            Phone.Tap("foodOverview_searchButton");
+            Phone.Tap("Apple");
+            Phone.Type("activityEnterFoodWeightEditText", "3000");
+            Phone.Tap("activityEnterFoodWeightDoneButton");
+            Assert.Contains("carb_progress_bar ProgressBar 313/313", Phone.Screen());
+            Assert.Equal("Carbs 442 g", Text("carb_progress_bar_text_value"));
         }
 
         [Fact]
@@ -154,6 +161,12 @@ namespace Libra.Droid.Tests
             Assert.DoesNotContain("Banana", Texts());
             Assert.Contains("Apple", Texts());
             Assert.Equal("Carbs 28 g", Text("carb_progress_bar_text_value"));
+
+            // An opened row that is bound anew stays closed on a swipe to the right.
+            Phone.Swipe("listItemFood_mainLayout", -100, 0);
+            AddFood("Banana", 150);
+            Phone.Swipe("listItemFood_mainLayout#1", 100, 0);
+            Assert.DoesNotContain("margin=", Phone.Screen());
         }
 
         [Fact]

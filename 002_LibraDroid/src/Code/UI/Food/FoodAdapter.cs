@@ -188,7 +188,7 @@ namespace Libra.Droid.Code.UI.Food
                 // vertical scrolling still reaches the list.
                 if (args.MovedX > 0 || Math.Abs(args.MovedY) > Math.Abs(args.MovedX)) return;
 
-                _lastDeltaX = Convert.ToInt32(args.MovedX);
+                _lastDeltaX = Math.Max(Convert.ToInt32(args.MovedX), -_deleteButtonWidth);
                 if (_lastDeltaX > 0)
                     _lastDeltaX = 0;
 
@@ -265,6 +265,7 @@ namespace Libra.Droid.Code.UI.Food
                 // Without animation the row counts as closed immediately rather than after an
                 // animation finishes.
                 _editMode = false;
+                _lastDeltaX = 0;
 
                 var layoutParams = (RelativeLayout.LayoutParams)_mainLayout.LayoutParameters;
                 layoutParams.LeftMargin = 0;

@@ -150,9 +150,10 @@ namespace Libra.Droid.Code.UI.Food
                             image.SetColorFilter(GetAttributeColor(image.Context, Resource.Attribute.editTextColor));
                             image.Visibility = ViewStates.Invisible;
                             image.LayoutParameters = new Android.Widget.LinearLayout.LayoutParams(0, 0);
-                            // Removing the icon shifts later children down one index, so the child
-                            // after it is skipped on this pass.
+                            // Removing the icon shifts later children down one index, so the index
+                            // steps back to visit the child after it.
                             view.RemoveView(image);
+                            --i;
 
                             if (gotText)
                                 return (true, true);

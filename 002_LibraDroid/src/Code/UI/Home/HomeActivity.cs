@@ -184,10 +184,10 @@ namespace Libra.Droid.Code.UI.Home
             }
 
             // Max is set before Progress because ProgressBar clamps progress to max. The label
-            // shows the clamped value: with a target of 250 and 300 carbs it shows 250.
+            // shows the intake itself: with a target of 250 and 300 carbs it shows 300.
             _carbsProgressBar.Max = ViewModel.CalculateDailyCarbIntake();
             _carbsProgressBar.Progress = carbs;
-            _carbsProgressBarTextView.Text = string.Format(Resources.GetString(Resource.String.home_screen_carb_progress_value), _carbsProgressBar.Progress);
+            _carbsProgressBarTextView.Text = string.Format(Resources.GetString(Resource.String.home_screen_carb_progress_value), carbs);
         }
 
         private void UpdateFatMeter(int fat)
@@ -199,7 +199,7 @@ namespace Libra.Droid.Code.UI.Home
 
             _fatProgressBar.Max = ViewModel.CalculateDailyFatIntake();
             _fatProgressBar.Progress = fat;
-            _fatProgressBarTextView.Text = string.Format(Resources.GetString(Resource.String.home_screen_fat_progress_value), _fatProgressBar.Progress);
+            _fatProgressBarTextView.Text = string.Format(Resources.GetString(Resource.String.home_screen_fat_progress_value), fat);
         }
 
         private void UpdateProteinMeter(int protein)
@@ -211,7 +211,7 @@ namespace Libra.Droid.Code.UI.Home
 
             _proteinProgressBar.Max = ViewModel.CalculateDailyProteinIntake();
             _proteinProgressBar.Progress = protein;
-            _proteinProgressBarTextView.Text = string.Format(Resources.GetString(Resource.String.home_screen_protein_progress_value), _proteinProgressBar.Progress);
+            _proteinProgressBarTextView.Text = string.Format(Resources.GetString(Resource.String.home_screen_protein_progress_value), protein);
         }
 
         private void LoadFragment(FragmentBase fragment)

@@ -239,9 +239,10 @@ namespace Libra.Droid.Code.UI.Journal
                 // The recommended intake becomes the bar's maximum so the average reads as a share
                 // of it; with Max 2000 and an average of 1500 the bar is three quarters full.
                 _caloriesProgressBar.Max = ViewModel.DailyCaloriesIntake;
-                // Shows Progress, not the raw average, because the bar clamps Progress to the
-                // range 0 to Max; with Max 0 an average of 1500 displays as 0 until the intake
-                // arrives.
+                // The average is set again because the bar clamped it to the old Max, e.g. to 0
+                // when the average arrived first. Progress, not the raw average, is shown because
+                // the bar clamps Progress to the range 0 to Max.
+                _caloriesProgressBar.Progress = ViewModel.CaloriesAverage;
                 _caloriesProgressBarTextView.Text = _caloriesProgressBar.Progress.ToString();
                 _caloriesRecommendedTextView.Text = string.Format(PlatformService.GetResourceString("journal_recommended_daily_calories"), ViewModel.DailyCaloriesIntake);
             }
