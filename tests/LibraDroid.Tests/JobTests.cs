@@ -183,6 +183,12 @@ namespace Libra.Droid.Tests
             Assert.Equal("28 g", Text("activityMealDetailsTotalCarbsTextView"));
             Assert.Equal("12 %", Text("activityMealDetailsVitaminCTextView"));
             Assert.Equal("8 %", Text("activityMealDetailsPotassiumTextView"));
+
+            Phone.Back();
+            AddFood("Oats", 700);
+            Phone.Tap("listItemFoodButton_mealButton");
+            Assert.Contains("activityMealDetailsCaloriesProgressBar ProgressBar 2502/2502", Phone.Screen());
+            Assert.Equal(("2757", "Carbs 160%"), (Text("activityMealDetailsCaloriesProgressBarTextView"), Text("activityMealDetailsCarbsProgressBarTextView")));
         }
 
         [Fact]
@@ -213,6 +219,13 @@ namespace Libra.Droid.Tests
             Phone.ChooseTab("journal_period_tablayout", "30 days");
             Assert.Equal("12", Text("journal_macro_calories_textview"));
             Assert.Equal("Carbs 1%", Text("journal_meter_carbs_textview"));
+
+            Phone.ChooseNavigationItem("navigation_food");
+            AddFood("Oats", 5000);
+            Phone.Tap("listItemFoodButton_addButton");
+            Phone.ChooseNavigationItem("navigation_journal");
+            Assert.Contains("journal_macro_calories_progressbar ProgressBar 2502/2502", Phone.Screen());
+            Assert.Equal(("2759", "Carbs 159%"), (Text("journal_macro_calories_textview"), Text("journal_meter_carbs_textview")));
         }
 
         [Fact]

@@ -175,22 +175,22 @@ namespace Libra.Droid.Code.UI.Food
 			else if (e.PropertyName == "Calories")
 			{
 				_caloriesProgressBar.Progress = ViewModel.Calories;
-				_caloriesProgressBarTextView.Text = _caloriesProgressBar.Progress.ToString();
+				_caloriesProgressBarTextView.Text = ViewModel.Calories.ToString();
 			}
 			else if (e.PropertyName == "CarbsPercent")
 			{
 				_carbsProgressBar.Progress = ViewModel.CarbsPercent;
-				_carbsProgressBarTextView.Text = string.Format(PlatformService.GetResourceString("journal_carb_meter_text"), _carbsProgressBar.Progress);
+				_carbsProgressBarTextView.Text = string.Format(PlatformService.GetResourceString("journal_carb_meter_text"), ViewModel.CarbsPercent);
 			}
 			else if (e.PropertyName == "FatPercent")
 			{
 				_fatProgressBar.Progress = ViewModel.FatPercent;
-				_fatProgressBarTextView.Text = string.Format(PlatformService.GetResourceString("journal_fat_meter_text"), _fatProgressBar.Progress);
+				_fatProgressBarTextView.Text = string.Format(PlatformService.GetResourceString("journal_fat_meter_text"), ViewModel.FatPercent);
 			}
 			else if (e.PropertyName == "ProteinPercent")
 			{
 				_proteinProgressBar.Progress = ViewModel.ProteinPercent;
-				_proteinProgressBarTextView.Text = string.Format(PlatformService.GetResourceString("journal_protein_meter_text"), _proteinProgressBar.Progress);
+				_proteinProgressBarTextView.Text = string.Format(PlatformService.GetResourceString("journal_protein_meter_text"), ViewModel.ProteinPercent);
 			}
 			else if (e.PropertyName == "TotalCarbsInGrams")
 			{

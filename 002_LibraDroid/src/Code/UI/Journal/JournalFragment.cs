@@ -240,10 +240,10 @@ namespace Libra.Droid.Code.UI.Journal
                 // of it; with Max 2000 and an average of 1500 the bar is three quarters full.
                 _caloriesProgressBar.Max = ViewModel.DailyCaloriesIntake;
                 // The average is set again because the bar clamped it to the old Max, e.g. to 0
-                // when the average arrived first. Progress, not the raw average, is shown because
-                // the bar clamps Progress to the range 0 to Max.
+                // when the average arrived first. The label shows the average itself, as the bar
+                // clamps Progress to the range 0 to Max.
                 _caloriesProgressBar.Progress = ViewModel.CaloriesAverage;
-                _caloriesProgressBarTextView.Text = _caloriesProgressBar.Progress.ToString();
+                _caloriesProgressBarTextView.Text = ViewModel.CaloriesAverage.ToString();
                 _caloriesRecommendedTextView.Text = string.Format(PlatformService.GetResourceString("journal_recommended_daily_calories"), ViewModel.DailyCaloriesIntake);
             }
             else if (e.PropertyName == nameof(ViewModel.CaloriesAverage))
@@ -253,27 +253,26 @@ namespace Libra.Droid.Code.UI.Journal
                     return;
                 }
 
-                // Set through the bar so the label below shows the clamped value; an average above
-                // Max displays as Max.
+                // The bar clamps an average above Max to Max; the label shows the average itself.
                 _caloriesProgressBar.Progress = ViewModel.CaloriesAverage;
-                _caloriesProgressBarTextView.Text = _caloriesProgressBar.Progress.ToString();
+                _caloriesProgressBarTextView.Text = ViewModel.CaloriesAverage.ToString();
             }
             else if (e.PropertyName == nameof(ViewModel.CarbsPercent))
             {
-                // The percentage is read back from the bar, so values outside 0 to 100 show
-                // clamped, for example 120 shows as 100.
+                // The bar clamps values outside 0 to 100; the label shows the percentage itself,
+                // for example 120.
                 _carbsProgressBar.Progress = ViewModel.CarbsPercent;
-                _carbsProgressBarTextView.Text = string.Format(PlatformService.GetResourceString("journal_carb_meter_text"), _carbsProgressBar.Progress);
+                _carbsProgressBarTextView.Text = string.Format(PlatformService.GetResourceString("journal_carb_meter_text"), ViewModel.CarbsPercent);
             }
             else if (e.PropertyName == nameof(ViewModel.FatPercent))
             {
                 _fatProgressBar.Progress = ViewModel.FatPercent;
-                _fatProgressBarTextView.Text = string.Format(PlatformService.GetResourceString("journal_fat_meter_text"), _fatProgressBar.Progress);
+                _fatProgressBarTextView.Text = string.Format(PlatformService.GetResourceString("journal_fat_meter_text"), ViewModel.FatPercent);
             }
             else if (e.PropertyName == nameof(ViewModel.ProteinPercent))
             {
                 _proteinProgressBar.Progress = ViewModel.ProteinPercent;
-                _proteinProgressBarTextView.Text = string.Format(PlatformService.GetResourceString("journal_protein_meter_text"), _proteinProgressBar.Progress);
+                _proteinProgressBarTextView.Text = string.Format(PlatformService.GetResourceString("journal_protein_meter_text"), ViewModel.ProteinPercent);
             }
             else if (e.PropertyName == nameof(ViewModel.TotalCarbsInGrams))
             {
