@@ -41,7 +41,7 @@ namespace Libra.Core.ViewModel.Food
         private int _vitaminB6Percent;
         private int _vitaminB12Percent;
         private int _vitaminCPercent;
-        private int _vitaminDMy;
+        private int _vitaminDPercent;
         private int _vitaminEPercent;
         private int _ironPercent;
         private int _calciumPercent;
@@ -81,7 +81,7 @@ namespace Libra.Core.ViewModel.Food
             _dailyProteinIntake = _profile?.CalculateDailyProteinIntake() ?? 0;
 
             // Must run after the targets are set, because it divides by them.
-            this.CalculatePeriodDays();
+            this.CalculateTotals();
         }
 
         public int DailyCaloriesIntake
@@ -297,11 +297,11 @@ namespace Libra.Core.ViewModel.Food
         {
             get
             {
-                return _vitaminDMy;
+                return _vitaminDPercent;
             }
             private set
             {
-                _vitaminDMy = value;
+                _vitaminDPercent = value;
                 NotifyPropertyChanged(nameof(VitaminDPercent));
             }
         }
@@ -402,7 +402,7 @@ namespace Libra.Core.ViewModel.Food
         /// result to a whole number. Calories are summed but not compared to the energy target
         /// here.
         /// </summary>
-        private void CalculatePeriodDays()
+        private void CalculateTotals()
         {
             // Guards the macro divisions below; a zero target would give infinity, and casting
             // that to int does not yield a meaningful percentage. Passing this check also means
@@ -412,19 +412,18 @@ namespace Libra.Core.ViewModel.Food
                 return;
             }
 
-            var days = _items;
-            if (days == null || days.Count == 0)
+            if (_items == null || _items.Count == 0)
             {
                 return;
             }
 
             // Rounding happens after summing, so small per-item amounts still count; for example
             // 0.4 + 0.4 + 0.4 rounds to 1, not 0.
-            Calories = (int)Math.Round(days.Sum(i => i.GetValueForMeasurement(i.Energy)));
+            Calories = (int)Math.Round(_items.Sum(i => i.GetValueForMeasurement(i.Energy)));
 
-            var carbsSum = days.Sum(i => i.GetValueForMeasurement(i.Carbs));
-            var fatSum = days.Sum(i => i.GetValueForMeasurement(i.Fat));
-            var proteinSum = days.Sum(i => i.GetValueForMeasurement(i.Protein));
+            var carbsSum = _items.Sum(i => i.GetValueForMeasurement(i.Carbs));
+            var fatSum = _items.Sum(i => i.GetValueForMeasurement(i.Fat));
+            var proteinSum = _items.Sum(i => i.GetValueForMeasurement(i.Protein));
 
             // The division stays fractional only if the sums are floating point, since the targets
             // are int. For example 45 g of carbs against a target of 300 g gives 0.15 * 100 = 15.
@@ -434,28 +433,28 @@ namespace Libra.Core.ViewModel.Food
 
             // Recomputes the same sum as carbsSum; the grams shown here and the percentage above
             // come from identical totals.
-            TotalCarbsInGrams = (int)Math.Round(days.Sum(i => i.GetValueForMeasurement(i.Carbs)));
-            SugarInGrams = (int)Math.Round(days.Sum(i => i.GetValueForMeasurement(i.Sugar)));
-            FiberInGrams = (int)Math.Round(days.Sum(i => i.GetValueForMeasurement(i.Fiber)));
-            TotalFatInGrams = (int)Math.Round(days.Sum(i => i.GetValueForMeasurement(i.Fat)));
-            SodiumInMilliGrams = (int)Math.Round(days.Sum(i => i.GetValueForMeasurement(i.Sodium)));
-            ProteinInGrams = (int)Math.Round(days.Sum(i => i.GetValueForMeasurement(i.Protein)));
+            TotalCarbsInGrams = (int)Math.Round(_items.Sum(i => i.GetValueForMeasurement(i.Carbs)));
+            SugarInGrams = (int)Math.Round(_items.Sum(i => i.GetValueForMeasurement(i.Sugar)));
+            FiberInGrams = (int)Math.Round(_items.Sum(i => i.GetValueForMeasurement(i.Fiber)));
+            TotalFatInGrams = (int)Math.Round(_items.Sum(i => i.GetValueForMeasurement(i.Fat)));
+            SodiumInMilliGrams = (int)Math.Round(_items.Sum(i => i.GetValueForMeasurement(i.Sodium)));
+            ProteinInGrams = (int)Math.Round(_items.Sum(i => i.GetValueForMeasurement(i.Protein)));
             // The micronutrient percentages divide by the profile's RDI values, which are not
             // checked for zero the way the macro targets are.
-            VitaminAPercent = (int)Math.Round(days.Sum(i => i.GetValueForMeasurement(i.VitaminA)) / _profile.CalculateRDIVitaminA() * 100);
-            VitaminB2Percent = (int)Math.Round(days.Sum(i => i.GetValueForMeasurement(i.VitaminB2)) / _profile.CalculateRDIVitaminB2() * 100);
-            VitaminB6Percent = (int)Math.Round(days.Sum(i => i.GetValueForMeasurement(i.VitaminB6)) / _profile.CalculateRDIVitaminB6() * 100);
-            VitaminB12Percent = (int)Math.Round(days.Sum(i => i.GetValueForMeasurement(i.VitaminB12)) / _profile.CalculateRDIVitaminB12() * 100);
-            VitaminCPercent = (int)Math.Round(days.Sum(i => i.GetValueForMeasurement(i.VitaminC)) / _profile.CalculateRDIVitaminC() * 100);
-            VitaminDPercent = (int)Math.Round(days.Sum(i => i.GetValueForMeasurement(i.VitaminD)) / _profile.CalculateRDIVitaminD() * 100);
-            VitaminEPercent = (int)Math.Round(days.Sum(i => i.GetValueForMeasurement(i.VitaminE)) / _profile.CalculateRDIVitaminE() * 100);
-            IronPercent = (int)Math.Round(days.Sum(i => i.GetValueForMeasurement(i.Iron)) / _profile.CalculateRDIIron() * 100);
+            VitaminAPercent = (int)Math.Round(_items.Sum(i => i.GetValueForMeasurement(i.VitaminA)) / _profile.CalculateRDIVitaminA() * 100);
+            VitaminB2Percent = (int)Math.Round(_items.Sum(i => i.GetValueForMeasurement(i.VitaminB2)) / _profile.CalculateRDIVitaminB2() * 100);
+            VitaminB6Percent = (int)Math.Round(_items.Sum(i => i.GetValueForMeasurement(i.VitaminB6)) / _profile.CalculateRDIVitaminB6() * 100);
+            VitaminB12Percent = (int)Math.Round(_items.Sum(i => i.GetValueForMeasurement(i.VitaminB12)) / _profile.CalculateRDIVitaminB12() * 100);
+            VitaminCPercent = (int)Math.Round(_items.Sum(i => i.GetValueForMeasurement(i.VitaminC)) / _profile.CalculateRDIVitaminC() * 100);
+            VitaminDPercent = (int)Math.Round(_items.Sum(i => i.GetValueForMeasurement(i.VitaminD)) / _profile.CalculateRDIVitaminD() * 100);
+            VitaminEPercent = (int)Math.Round(_items.Sum(i => i.GetValueForMeasurement(i.VitaminE)) / _profile.CalculateRDIVitaminE() * 100);
+            IronPercent = (int)Math.Round(_items.Sum(i => i.GetValueForMeasurement(i.Iron)) / _profile.CalculateRDIIron() * 100);
             // The RDI method name is spelled as declared on Profile.
-            CalciumPercent = (int)Math.Round(days.Sum(i => i.GetValueForMeasurement(i.Calcium)) / _profile.CalculateRDICalsium() * 100);
-            CopperPercent = (int)Math.Round(days.Sum(i => i.GetValueForMeasurement(i.Copper)) / _profile.CalculateRDICopper() * 100);
-            MagnesiumPercent = (int)Math.Round(days.Sum(i => i.GetValueForMeasurement(i.Magnesium)) / _profile.CalculateRDIMagnesium() * 100);
-            ZincPercent = (int)Math.Round(days.Sum(i => i.GetValueForMeasurement(i.Zinc)) / _profile.CalculateRDIZinc() * 100);
-            PotassiumPercent = (int)Math.Round(days.Sum(i => i.GetValueForMeasurement(i.Potassium)) / _profile.CalculateRDIPotassium() * 100);
+            CalciumPercent = (int)Math.Round(_items.Sum(i => i.GetValueForMeasurement(i.Calcium)) / _profile.CalculateRDICalsium() * 100);
+            CopperPercent = (int)Math.Round(_items.Sum(i => i.GetValueForMeasurement(i.Copper)) / _profile.CalculateRDICopper() * 100);
+            MagnesiumPercent = (int)Math.Round(_items.Sum(i => i.GetValueForMeasurement(i.Magnesium)) / _profile.CalculateRDIMagnesium() * 100);
+            ZincPercent = (int)Math.Round(_items.Sum(i => i.GetValueForMeasurement(i.Zinc)) / _profile.CalculateRDIZinc() * 100);
+            PotassiumPercent = (int)Math.Round(_items.Sum(i => i.GetValueForMeasurement(i.Potassium)) / _profile.CalculateRDIPotassium() * 100);
         }
     }
 }

@@ -262,13 +262,13 @@ namespace Libra.Core.ViewModel.Journal
             }
         }
         
-        private int _vitaminDMy;
+        private int _vitaminDPercent;
         public int VitaminDPercent
         {
-            get => _vitaminDMy;
+            get => _vitaminDPercent;
             private set
             {
-                _vitaminDMy = value;
+                _vitaminDPercent = value;
                 NotifyPropertyChanged(nameof(VitaminDPercent));
             }
         }

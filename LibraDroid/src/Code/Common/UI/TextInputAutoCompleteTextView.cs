@@ -38,9 +38,9 @@ namespace Libra.Droid.Code.Common.UI
                 var parent = Parent;
 
                 // Applies only when the direct parent is a TextInputLayout.
-                if (parent is TextInputLayout textInputLyaout)
+                if (parent is TextInputLayout textInputLayout)
                 {
-                    outAttrs.HintText = new String(textInputLyaout.Hint);
+                    outAttrs.HintText = new String(textInputLayout.Hint);
                 }
             }
 
