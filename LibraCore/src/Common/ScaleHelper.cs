@@ -23,12 +23,12 @@ namespace Libra.Core.Common
                 // Bytes 1 to 3 are a little-endian 24-bit value on little-endian hosts, padded to
                 // four bytes so ToInt32 can read it.
                 System.Array.Copy(data, 1, temp, 0, 3);
-                measurement.Value = (double)System.BitConverter.ToInt32(temp, 0);
+                measurement.Value = System.BitConverter.ToInt32(temp, 0);
             }
             else
             {
                 // Byte 1 is multiplied by 16 and byte 2 adds tenths, so 2 and 5 give 32.5.
-                var integer = (long)data[1];
+                var integer = data[1];
                 var fraction = data[2] * 0.1;
                 measurement.Value = integer * 16 + fraction;
             }

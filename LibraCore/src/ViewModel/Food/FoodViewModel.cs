@@ -176,8 +176,7 @@ namespace Libra.Core.ViewModel.Food
                 return;
             }
 
-            var profile = await _profileService.GetProfile();
-            _profile = profile;
+            _profile = await _profileService.GetProfile();
             
             // Re-announces the list so the view refreshes when it is shown again.
             NotifyPropertyChanged(nameof(AddedFoods));

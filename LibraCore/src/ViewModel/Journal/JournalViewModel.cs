@@ -48,8 +48,7 @@ namespace Libra.Core.ViewModel.Journal
 
             // The profile has to be loaded before the intake fields below are read. Without a
             // profile, every daily intake becomes 0.
-            var profile = await _profileService?.GetProfile();
-            _profile = profile;
+            _profile = await _profileService?.GetProfile();
             // Rounded to the nearest whole calorie, for example 2149.6 kcal becomes 2150. With no
             // profile this is 0.
             DailyCaloriesIntake = (int)System.Math.Round(_profile?.CalculateDailyEnergyIntake() ?? 0.0);

@@ -36,8 +36,6 @@ namespace Libra.Droid.Code.UI.Food
 
             _toolbar = FindViewById<Toolbar>(Resource.Id.toolbar);
             SetSupportActionBar(_toolbar);
-            // Read but not used further.
-            var drawable = _toolbar.NavigationIcon;
 
             _searchView = FindViewById<SearchView>(Resource.Id.searchFood_searchView);
             _searchView.QueryHint = Resources.GetString(Resource.String.foodSearch_hint);

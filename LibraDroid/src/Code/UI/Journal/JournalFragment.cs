@@ -78,8 +78,7 @@ namespace Libra.Droid.Code.UI.Journal
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Android.OS.Bundle savedInstanceState)
         {
-            var view = inflater.Inflate(Resource.Layout.Journal, container, false);
-            return view;
+            return inflater.Inflate(Resource.Layout.Journal, container, false);
         }
 
         public override void OnViewCreated(View view, Android.OS.Bundle savedInstanceState)
